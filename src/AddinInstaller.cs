@@ -1,5 +1,4 @@
 using System;
-using System.CodeDom.Compiler;
 using System.ComponentModel.Composition;
 using Evritra.Vantage.Addin;
 using Evritra.VantageService.Utilities;
